@@ -1,0 +1,54 @@
+using UnityEngine;
+
+public class gHeadMover : MonoBehaviour
+{
+    Transform tr;
+    float tmaxmax;
+    public float tmax;
+    public float t;
+    float sp;
+    float spmax;
+    public bool isEye;
+
+    Transform tr2;
+    // Use this for initialization
+    void Awake()
+    {
+        tmaxmax = 30;
+        spmax = 5;
+        if (isEye)
+        {
+            // Eyes: ±10 at speed 1 to 15; head: ±30 at 1 to 5.
+            tmaxmax = 10;
+            spmax = 15;
+        }
+        tmax = Random.Range(-tmaxmax, tmaxmax);
+        sp = Random.Range(1, spmax);
+        tr = transform;
+
+        tr2 = GameObject.Find("eyeLeft").transform;
+    }
+    void Update()
+    {
+        // t chases tmax at sp per second; within one unit of it, new target and speed are drawn.
+        if (t < tmax - 1)
+            t += Time.deltaTime * sp;
+        else if (t > tmax + 1)
+            t -= Time.deltaTime * sp;
+        else
+        {
+            tmax = Random.Range(-tmaxmax, tmaxmax);
+            sp = Random.Range(1, spmax);
+        }
+        if (isEye == false)
+        {
+            tr.rotation = Quaternion.Euler(327f, t + 180, 0f);
+        }
+        else
+        {
+            // One t drives both eyes, offsets 185 and 175.
+            tr.localRotation = Quaternion.Euler(tr.localRotation.eulerAngles.x, t+185, tr.localRotation.eulerAngles.z);
+            tr2.localRotation = Quaternion.Euler(tr2.localRotation.eulerAngles.x, t + 175, tr2.localRotation.eulerAngles.z);
+        }
+    }
+}
