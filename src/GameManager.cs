@@ -120,14 +120,14 @@ public class GameManager : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Saves the stars for the current level and sets the next level's entry to 0, which the menu
-	/// treats as open.
+	/// Saves the stars for the current level when they beat the saved ones, and opens the next
+	/// level (entry 0) when it is still locked.
 	/// </summary>
 	public void CloseLvl(int star) {
 		int kk = 0;
 		kk = PlayerPrefs.GetInt ("levelCurrent");
-		PlayerPrefs.SetInt ("lvlStar"+kk.ToString(), star);
-		PlayerPrefs.SetInt ("lvlStar"+(kk+1).ToString(), 0);
+		if (star>PlayerPrefs.GetInt ("lvlStar"+kk.ToString(), -1)) PlayerPrefs.SetInt ("lvlStar"+kk.ToString(), star);
+		if (PlayerPrefs.GetInt ("lvlStar"+(kk+1).ToString(), -1)<0) PlayerPrefs.SetInt ("lvlStar"+(kk+1).ToString(), 0);
 	}
 	public void Win() {
 		if (!gameIsFinish) {

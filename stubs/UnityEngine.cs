@@ -285,7 +285,8 @@ namespace UnityEngine
 	public static class PlayerPrefs
 	{
 		static Dictionary<string, int> ints = new Dictionary<string, int>();
-		public static int GetInt(string key) { int v; return ints.TryGetValue(key, out v) ? v : 0; }
+		public static int GetInt(string key) { return GetInt(key, 0); }
+		public static int GetInt(string key, int defaultValue) { int v; return ints.TryGetValue(key, out v) ? v : defaultValue; }
 		public static void SetInt(string key, int value) { ints[key] = value; }
 		public static bool HasKey(string key) { return ints.ContainsKey(key); }
 		public static void DeleteAll() { ints.Clear(); }

@@ -156,15 +156,17 @@ public class GameTests {
 
 	[Fact]
 	public void WinSavesStarsByTheBloodLeft() {
+		PlayerPrefs.SetInt("lvlStar4", 2);
 		GameManager gm = Level(3);
-		int[] blood = { 4251, 3501, 2201, 2200 };
-		for (int i=0;i<4;i++) {
+		// The last, worse win keeps the 3 stars, and level 4's stars stay.
+		int[] blood = { 2200, 2201, 3501, 4251, 2200 };
+		for (int i=0;i<5;i++) {
 			gm.gameIsFinish = false;
 			gm.bloodLevel = blood[i];
 			gm.Win();
-			Assert.Equal(3-i, PlayerPrefs.GetInt("lvlStar3"));
+			Assert.Equal(Math.Min(i, 3), PlayerPrefs.GetInt("lvlStar3"));
 		}
-		Assert.True(PlayerPrefs.HasKey("lvlStar4") && PlayerPrefs.GetInt("lvlStar4") == 0);
+		Assert.Equal(2, PlayerPrefs.GetInt("lvlStar4"));
 	}
 
 	[Fact]
