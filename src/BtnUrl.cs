@@ -115,7 +115,7 @@ public class BtnUrl : MonoBehaviour
         if (!isMoreGames)
         {
 
-            if (Application.companyName != "ValnoNix" && Application.companyName.Replace(" ", string.Empty) != "ValnoNix")
+            if (Application.companyName.Replace(" ", string.Empty) != "ValnoNix")
                 Application.OpenURL("market://details?id=" + Application.bundleIdentifier);
             else
                 Application.OpenURL("http://www.amazon.com/gp/mas/dl/android?p=" + Application.bundleIdentifier);

@@ -79,7 +79,7 @@ public class RateAs : MonoBehaviour
             starsOff[i].SetActive(true);
         }
 
-        if (Application.companyName != "ValnoNix" && Application.companyName.Replace(" ", string.Empty) != "ValnoNix")
+        if (Application.companyName.Replace(" ", string.Empty) != "ValnoNix")
         {
 
             if (n < 4)
