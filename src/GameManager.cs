@@ -124,10 +124,9 @@ public class GameManager : MonoBehaviour {
 	/// level (entry 0) when it is still locked.
 	/// </summary>
 	public void CloseLvl(int star) {
-		int kk = 0;
-		kk = PlayerPrefs.GetInt ("levelCurrent");
-		if (star>PlayerPrefs.GetInt ("lvlStar"+kk.ToString(), -1)) PlayerPrefs.SetInt ("lvlStar"+kk.ToString(), star);
-		if (PlayerPrefs.GetInt ("lvlStar"+(kk+1).ToString(), -1)<0) PlayerPrefs.SetInt ("lvlStar"+(kk+1).ToString(), 0);
+		int level = PlayerPrefs.GetInt ("levelCurrent");
+		if (star>PlayerPrefs.GetInt ("lvlStar"+level.ToString(), -1)) PlayerPrefs.SetInt ("lvlStar"+level.ToString(), star);
+		if (PlayerPrefs.GetInt ("lvlStar"+(level+1).ToString(), -1)<0) PlayerPrefs.SetInt ("lvlStar"+(level+1).ToString(), 0);
 	}
 	public void Win() {
 		if (!gameIsFinish) {

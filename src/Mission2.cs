@@ -2,19 +2,19 @@ using UnityEngine;
 
 public class Mission2 : MonoBehaviour {
 	private bool b;
-	private TrNose tch;
+	private TrNose nose;
 	private MissionController miss;
 	// Use this for initialization
 	void Awake () {
 		miss = GameObject.Find("missionController").GetComponent<MissionController>();
-		tch = GameObject.Find("PNOSE").GetComponent<TrNose>();
+		nose = GameObject.Find("PNOSE").GetComponent<TrNose>();
 		// Resizes the ZONEZC depth zone, but only in mission 2.
 		if (miss.curMission == 2)
 		GameObject.Find("ZONEZC").transform.localScale = new Vector3(3.13f,0.6f,4);
 	}
 	
 	void OnTriggerEnter(Collider col) {
-		if (tch.b)
+		if (nose.b)
 			if (!b)
 		if (col.CompareTag("PNOSE2")) {
 			b = true;

@@ -10,7 +10,7 @@ public class gHeadMover : MonoBehaviour
     float spmax;
     public bool isEye;
 
-    Transform tr2;
+    Transform eyeLeft;
     // Use this for initialization
     void Awake()
     {
@@ -26,7 +26,7 @@ public class gHeadMover : MonoBehaviour
         sp = Random.Range(1, spmax);
         tr = transform;
 
-        tr2 = GameObject.Find("eyeLeft").transform;
+        eyeLeft = GameObject.Find("eyeLeft").transform;
     }
     void Update()
     {
@@ -48,7 +48,7 @@ public class gHeadMover : MonoBehaviour
         {
             // One t drives both eyes, offsets 185 and 175.
             tr.localRotation = Quaternion.Euler(tr.localRotation.eulerAngles.x, t+185, tr.localRotation.eulerAngles.z);
-            tr2.localRotation = Quaternion.Euler(tr2.localRotation.eulerAngles.x, t + 175, tr2.localRotation.eulerAngles.z);
+            eyeLeft.localRotation = Quaternion.Euler(eyeLeft.localRotation.eulerAngles.x, t + 175, eyeLeft.localRotation.eulerAngles.z);
         }
     }
 }

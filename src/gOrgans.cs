@@ -23,8 +23,8 @@ public class gOrgans : MonoBehaviour
         if(rb.isKinematic && coll.gameObject.tag == "inst")
         {
             // maxForce is compared with the instrument's speed.
-            float maxF = coll.collider.attachedRigidbody.velocity.magnitude;
-            if (maxF > maxForce)
+            float speed = coll.collider.attachedRigidbody.velocity.magnitude;
+            if (speed > maxForce)
             {
                 rb.isKinematic = false;
                 GameObject.Find("GameManager").GetComponent<GameManager>().ChangeBloodLevelDelta(bloodDelta);
