@@ -21,9 +21,9 @@ public class Mission1 : MonoBehaviour {
 			b = true;
 			col.gameObject.GetComponent<Rigidbody>().isKinematic = true;
 				
-			col.gameObject.transform.position = GameObject.Find("BaseHead").transform.position+new Vector3(0,0,0);
+			col.gameObject.transform.position = GameObject.Find("BaseHead").transform.position;
 			col.gameObject.transform.rotation = GameObject.Find("BaseHead").transform.rotation;
-			col.gameObject.transform.localScale = new Vector3(1,1,1);
+			col.gameObject.transform.localScale = Vector3.one;
 				
 			if (miss.curMission==1)	GameObject.Find("GameManager").GetComponent<GameManager>().Win();
 				

@@ -48,6 +48,6 @@ public class MissionController : MonoBehaviour {
 		missionInfo[n].SetActive(true);
 		org1[n].tag="org1";
 		org2[n].tag = "org2";
-		pp.StartAnim(missionString[n],org2[n].GetComponent<Rigidbody>(),org2[n].transform.position+new Vector3(0,0,0));
+		pp.StartAnim(missionString[n],org2[n].GetComponent<Rigidbody>(),org2[n].transform.position);
 	}
 }

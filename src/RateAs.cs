@@ -31,11 +31,9 @@ public class RateAs : MonoBehaviour
     }
     string GetEmail()
     {
-        string email = string.Empty;
-        email = Application.companyName;
         // Matching ignores case and leading or trailing spaces; an unlisted company yields an
         // empty address.
-        email = email.ToLower().Trim();
+        string email = Application.companyName.ToLower().Trim();
 
         switch(email)
         {

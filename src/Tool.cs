@@ -33,7 +33,7 @@ public class Tool : MonoBehaviour {
 
 			if (gameObject.name == "TSPRIZ")
 			transform.rotation = Quaternion.Euler(-60,170,0);
-			GetComponent<Rigidbody>().velocity = new Vector3(0,0,0);
+			rb.velocity = Vector3.zero;
 		}
 	}
 	void OnMouseUp() {
@@ -43,7 +43,7 @@ public class Tool : MonoBehaviour {
 
 			ta = 0.5f;
 			selected = false;
-			GetComponent<Rigidbody>().velocity = new Vector3(0,0,0);
+			rb.velocity = Vector3.zero;
 		}
 	}
 	void OnMouseExit() {

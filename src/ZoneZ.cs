@@ -15,7 +15,7 @@ public class ZoneZ : MonoBehaviour {
 			else bxc.enabled = false;
 	}
 	void OnTriggerStay (Collider col) {
-		if (Input.GetMouseButton(0)==true)			
+		if (Input.GetMouseButton(0))			
 		if (col.gameObject.CompareTag("Tool") || 
 		    col.gameObject.CompareTag("PCHIN2") ||
 		    col.gameObject.CompareTag("org2")) {

@@ -40,7 +40,7 @@ public class gHeadMover : MonoBehaviour
             tmax = Random.Range(-tmaxmax, tmaxmax);
             sp = Random.Range(1, spmax);
         }
-        if (isEye == false)
+        if (!isEye)
         {
             tr.rotation = Quaternion.Euler(327f, t + 180, 0f);
         }
